@@ -136,7 +136,7 @@ namespace MdrData
             string DirName = txtDirName.Text.Trim( );
             string newDirName = String.Empty;
             
-            newDirName = DirName + "\\" + chkYearS;
+            newDirName = DirName + Path.DirectorySeparatorChar + chkYearS;
             string MonthDbName = String.Empty;
             // If the year folder is missing, nothing is done, but the completion message still
             // appears.
@@ -146,9 +146,9 @@ namespace MdrData
                 foreach (string MonthDirS in arrayDir)
                 {
                     //取得 兩年度和   某月份的 資料夾 名稱
-                    int i = MonthDirS.LastIndexOf('\\');
-                    // The month folder name is the text after the last backslash, for example
-                    // "03", "3" or "200403".
+                    int i = MonthDirS.LastIndexOf(Path.DirectorySeparatorChar);
+                    // The month folder name is the text after the last path separator, for
+                    // example "03", "3" or "200403".
                     MonthDbName = MonthDirS.Substring(i + 1, MonthDirS.Length - i - 1);
                     DeleteMonthDataBase(chkYearS, MonthDbName);
                 }
@@ -289,7 +289,7 @@ namespace MdrData
             // designer list is cleared first, so its dash-separated items are never used.
             libperiod.Items.Clear( );
             string CurDir = Directory.GetCurrentDirectory( );
-            string period_trade_FileName = CurDir + "\\period_trade.csv";
+            string period_trade_FileName = Path.Combine(CurDir, "period_trade.csv");
             string item;
             string[] itemArray = null;
             StreamReader objReader = new System.IO.StreamReader(period_trade_FileName);
@@ -323,7 +323,7 @@ namespace MdrData
             //  處理一下已年份做顯示的CheckBox
             // 讀取檔案讀檔中的年份集合 
 
-            string CheckBox_Year_FileName = CurDir + "\\CheckBox_Year.csv";
+            string CheckBox_Year_FileName = Path.Combine(CurDir, "CheckBox_Year.csv");
             item = string.Empty;
             // Each line of CheckBox_Year.csv becomes the caption of one checkbox, in order. Only
             // the first 14 lines are used. With fewer lines, the remaining boxes keep their
@@ -621,7 +621,7 @@ namespace MdrData
             {
                 if (chk01.Checked)
                 {
-                    newDirName = DirName + "\\" + chk01.Text; 
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk01.Text; 
                     // The year folder must exist under the root, otherwise GetDirectories throws.
                     // Each subfolder is treated as a month.
                     string[] arrayDir = Directory.GetDirectories(newDirName) ;
@@ -635,7 +635,7 @@ namespace MdrData
                 }
                 if (chk02.Checked)
                 {
-                    newDirName = DirName + "\\" + chk02.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk02.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -645,7 +645,7 @@ namespace MdrData
                 }
                 if (chk03.Checked)
                 {
-                    newDirName = DirName + "\\" + chk03.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk03.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -655,7 +655,7 @@ namespace MdrData
                 }
                 if (chk04.Checked)
                 {
-                    newDirName = DirName + "\\" + chk04.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk04.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -665,7 +665,7 @@ namespace MdrData
                 }
                 if (chk05.Checked)
                 {
-                    newDirName = DirName + "\\" + chk05.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk05.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -675,7 +675,7 @@ namespace MdrData
                 }
                 if (chk06.Checked)
                 {
-                    newDirName = DirName + "\\" + chk06.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk06.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -685,7 +685,7 @@ namespace MdrData
                 }
                 if (chk07.Checked)
                 {
-                    newDirName = DirName + "\\" + chk07.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk07.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -695,7 +695,7 @@ namespace MdrData
                 }
                 if (chk08.Checked)
                 {
-                    newDirName = DirName + "\\" + chk08.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk08.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -705,7 +705,7 @@ namespace MdrData
                 }
                 if (chk09.Checked)
                 {
-                    newDirName = DirName + "\\" + chk09.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk09.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -715,7 +715,7 @@ namespace MdrData
                 }
                 if (chk10.Checked)
                 {
-                    newDirName = DirName + "\\" + chk10.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk10.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -725,7 +725,7 @@ namespace MdrData
                 }
                 if (chk11.Checked)
                 {
-                    newDirName = DirName + "\\" + chk11.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk11.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -735,7 +735,7 @@ namespace MdrData
                 }
                 if (chk12.Checked)
                 {
-                    newDirName = DirName + "\\" + chk12.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk12.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -745,7 +745,7 @@ namespace MdrData
                 }
                 if (chk13.Checked)
                 {
-                    newDirName = DirName + "\\" + chk13.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk13.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -755,7 +755,7 @@ namespace MdrData
                 }
                 if (chk14.Checked)
                 {
-                    newDirName = DirName + "\\" + chk14.Text;
+                    newDirName = DirName + Path.DirectorySeparatorChar + chk14.Text;
                     string[] arrayDir = Directory.GetDirectories(newDirName);
                     foreach (string MonthDirS in arrayDir)
                     {
@@ -777,7 +777,7 @@ namespace MdrData
         /// <param name="MonthDirS"></param>
         private void AppendData_Month(string chkYearS, string MonthDirS)
         {
-            int i = MonthDirS.LastIndexOf('\\');
+            int i = MonthDirS.LastIndexOf(Path.DirectorySeparatorChar);
             string MonthS = MonthDirS.Substring(i + 1, MonthDirS.Length - i - 1);
             string MonthDbName = string.Empty;
 
