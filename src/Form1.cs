@@ -521,7 +521,7 @@ namespace MdrData
                                                                                Convert.ToString(EXERCISE_PRICEf);
                             int TRADE_SIZESUM =Convert.ToInt32( dtK.Rows[0]["TRADE_SIZESUM"].ToString() );
                             SQL = string.Empty;
-                            SQL = " insert into mdr_trade_KT ";
+                            SQL = " insert into mdr_trade_kt ";
                             SQL += "(TRADE_DATE, EXPIRATION_DATE ,  EXERCISE_PRICE ";
                             SQL += "  ,TRADE_SIZE )";
                             SQL += " values ";
@@ -537,7 +537,7 @@ namespace MdrData
 
 
             MessageBox.Show("儲存KT資料完畢!");
-            SQL = "select * from mdr_trade_KT ";
+            SQL = "select * from mdr_trade_kt ";
             dtK = GetDataTable(SQL);
 
 
