@@ -24,7 +24,7 @@ if ! mariadb-admin --protocol=tcp -h127.0.0.1 -P3306 -uroot -p"$pw" ping >/dev/n
   done
   if [ "$fresh" = 1 ]; then
     mariadb --socket="$data/mariadb.sock" -uroot \
-      -e "ALTER USER root@localhost IDENTIFIED BY '$pw'; CREATE USER root@'127.0.0.1' IDENTIFIED BY '$pw'; GRANT ALL ON *.* TO root@'127.0.0.1' WITH GRANT OPTION;"
+      -e "ALTER USER root@localhost IDENTIFIED BY '$pw'"
   fi
 fi
 "${client[@]}" < "$here/schema.sql"

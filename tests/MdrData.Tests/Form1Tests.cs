@@ -28,10 +28,7 @@ namespace MdrData.Tests
             Directory.CreateDirectory(work);
             File.WriteAllText(Path.Combine(work, "period_trade.csv"), "85500,90500\n95500,100500\n");
             File.WriteAllText(Path.Combine(work, "CheckBox_Year.csv"), Year + "\n2000\n");
-            foreach (string table in MonthTables)
-            {
-                Sql("drop table if exists " + table);
-            }
+            DropMonthTables();
             Directory.SetCurrentDirectory(work);
             form = new Form1();
             form.Show();
@@ -43,6 +40,15 @@ namespace MdrData.Tests
             form.Dispose();
             Directory.SetCurrentDirectory(Path.GetTempPath());
             Directory.Delete(work, true);
+            DropMonthTables();
+        }
+
+        static void DropMonthTables()
+        {
+            foreach (string table in MonthTables)
+            {
+                Sql("drop table if exists " + table);
+            }
         }
 
         T Control<T>(string name) where T : Control
