@@ -6,9 +6,10 @@ set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 data=${MDRDATA_DB_DIR:-/var/tmp/mdrdata-db}
 pw=your_password
-client=(mariadb --protocol=tcp -h127.0.0.1 -P3306 -uroot -p"$pw")
+tcp=(--protocol=tcp -h127.0.0.1 -P3306 -uroot -p"$pw")
 
-if ! mariadb-admin --protocol=tcp -h127.0.0.1 -P3306 -uroot -p"$pw" ping >/dev/null 2>&1; then
+# ping answers 0 whenever a server answers, even one that refuses the password.
+if ! mariadb-admin "${tcp[@]}" ping >/dev/null 2>&1; then
   fresh=0
   if [ ! -d "$data/mysql" ]; then
     mkdir -p "$data"
@@ -18,8 +19,7 @@ if ! mariadb-admin --protocol=tcp -h127.0.0.1 -P3306 -uroot -p"$pw" ping >/dev/n
   nohup mariadbd --user=root --datadir="$data" --bind-address=127.0.0.1 --port=3306 \
     --socket="$data/mariadb.sock" --pid-file="$data/mariadb.pid" >>"$data/server.log" 2>&1 &
   for _ in $(seq 60); do
-    mariadb-admin --socket="$data/mariadb.sock" -uroot ping >/dev/null 2>&1 && break
-    mariadb-admin --protocol=tcp -h127.0.0.1 -P3306 -uroot -p"$pw" ping >/dev/null 2>&1 && break
+    mariadb-admin "${tcp[@]}" ping >/dev/null 2>&1 && break
     sleep 1
   done
   if [ "$fresh" = 1 ]; then
@@ -27,5 +27,5 @@ if ! mariadb-admin --protocol=tcp -h127.0.0.1 -P3306 -uroot -p"$pw" ping >/dev/n
       -e "ALTER USER root@localhost IDENTIFIED BY '$pw'"
   fi
 fi
-"${client[@]}" < "$here/schema.sql"
+mariadb "${tcp[@]}" < "$here/schema.sql"
 echo "MariaDB is up on 127.0.0.1:3306 (data in $data)"

@@ -102,7 +102,12 @@ namespace MdrData.Tests
             {
                 adapter.Fill(dt);
             }
-            return dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToList();
+            return Lines(dt).ToList();
+        }
+
+        static IEnumerable<string> Lines(DataTable dt)
+        {
+            return dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
         }
 
         static string Trade(int date, int time, int expiry, int size)
@@ -211,7 +216,7 @@ namespace MdrData.Tests
             var expected = new[] { "19990301 19990401 55.00 7", "19990301 19990401 55.50 5", "19990302 19990401 55.00 6" };
             Assert.Equal(expected, Rows("select * from mdr_trade_kt order by TRADE_DATE, EXERCISE_PRICE"));
             var shown = (DataTable)Control<DataGridView>("dataGridView_mdr").DataSource;
-            Assert.Equal(expected, shown.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).OrderBy(r => r));
+            Assert.Equal(expected, Lines(shown).OrderBy(r => r));
         }
 
         [Fact]
