@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -46,13 +47,19 @@ namespace MdrData
             MySqlConnection conn = new MySqlConnection(ObnozoConnectionString);
             conn.Open();
             DataTable dt;
-            MySqlCommand Cmd = new MySqlCommand(SQL, conn);
-            MySqlDataReader myReader = Cmd.ExecuteReader();
-            dt = new DataTable();
-            dt.Load(myReader);
-            myReader.Close();
-            Cmd.Dispose();
-            conn.Close();
+            try
+            {
+                MySqlCommand Cmd = new MySqlCommand(SQL, conn);
+                MySqlDataReader myReader = Cmd.ExecuteReader();
+                dt = new DataTable();
+                dt.Load(myReader);
+                myReader.Close();
+                Cmd.Dispose();
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             dataGridView_mdr.DataSource = dt;
 
@@ -60,9 +67,9 @@ namespace MdrData
         #region 寫 MDR 資料庫
         /// <summary>
         /// Inserts one trade row into the given month table, opening and closing its own connection
-        /// for each row. The numbers are concatenated into the SQL as text and only the put/call
-        /// code is sent as a parameter. The three price columns are decimal(8,2), so MySQL rounds
-        /// them to two places.
+        /// for each row. The whole numbers are concatenated into the SQL as text, and the put/call
+        /// code and the three prices are sent as parameters. The three price columns are
+        /// decimal(8,2), so MySQL rounds them to two places.
         /// </summary>
         private void write2MdrDB(string MonthDbNameS  , int TRADE_DATEi, int TRADE_TIMEi, int EXPIRATION_DATEi, string PUT_CALL_CODEs, double EXERCISE_PRICEf
                                                , double TRADE_PRICEf, int TRADE_SIZEi  , double UNDERLYING_INSTRUMENT_PRICEf)
@@ -74,18 +81,25 @@ namespace MdrData
             SQL += "( TRADE_DATE, TRADE_TIME ,  EXPIRATION_DATE ,PUT_CALL_CODE,  EXERCISE_PRICE ";
             SQL += "  ,TRADE_PRICE ,TRADE_SIZE  , UNDERLYING_INSTRUMENT_PRICE  )";
             SQL += " values ";
-            // Doubles are turned into text with the current culture, so the SQL is only valid
-            // where the decimal separator is a dot.
-            SQL += "(   " + TRADE_DATEi + " , " + TRADE_TIMEi + "  , " + EXPIRATION_DATEi + "  , @PUT_CALL_CODE ,  " + EXERCISE_PRICEf + " ";
-            SQL += "  , " + TRADE_PRICEf + "  , " + TRADE_SIZEi + "    , " + UNDERLYING_INSTRUMENT_PRICEf + "   )";
+            SQL += "(   " + TRADE_DATEi + " , " + TRADE_TIMEi + "  , " + EXPIRATION_DATEi + "  , @PUT_CALL_CODE ,  @EXERCISE_PRICE ";
+            SQL += "  , @TRADE_PRICE  , " + TRADE_SIZEi + "    , @UNDERLYING_INSTRUMENT_PRICE   )";
 
             MySqlConnection conn = new MySqlConnection(ObnozoConnectionString);
             conn.Open();
-            MySqlCommand Cmd = new MySqlCommand(SQL, conn);
-            Cmd.Parameters.AddWithValue("@PUT_CALL_CODE", PUT_CALL_CODEs);
-            Cmd.ExecuteNonQuery();
-            Cmd.Dispose();
-            conn.Close();
+            try
+            {
+                MySqlCommand Cmd = new MySqlCommand(SQL, conn);
+                Cmd.Parameters.AddWithValue("@PUT_CALL_CODE", PUT_CALL_CODEs);
+                Cmd.Parameters.AddWithValue("@EXERCISE_PRICE", EXERCISE_PRICEf);
+                Cmd.Parameters.AddWithValue("@TRADE_PRICE", TRADE_PRICEf);
+                Cmd.Parameters.AddWithValue("@UNDERLYING_INSTRUMENT_PRICE", UNDERLYING_INSTRUMENT_PRICEf);
+                Cmd.ExecuteNonQuery();
+                Cmd.Dispose();
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
         #endregion
         private void btnExit_Click( object sender , EventArgs e )
@@ -297,16 +311,24 @@ namespace MdrData
             string strEnd = string.Empty;
             string strPeriod = string.Empty;
             int n = 0;
-            while ((item = objReader.ReadLine( )) != null)
+            try
             {
-                // Each line must be "start,end". A line with no comma throws, and columns after
-                // the second are ignored.
-                itemArray = item.Split(',');
-                strStart = itemArray[0];
-                strEnd = itemArray[1];
-                strPeriod = strStart + "~" + strEnd;
-                libperiod.Items.Add(strPeriod);
-                n++;
+                while ((item = objReader.ReadLine( )) != null)
+                {
+                    // Each line must be "start,end". A line with no comma throws, and columns after
+                    // the second are ignored.
+                    itemArray = item.Split(',');
+                    strStart = itemArray[0];
+                    strEnd = itemArray[1];
+                    strPeriod = strStart + "~" + strEnd;
+                    libperiod.Items.Add(strPeriod);
+                    n++;
+                }
+            }
+            finally
+            {
+                //Clean up!
+                objReader.Close( );
             }
 
             // Copies every list item into PerioditemList by selecting each one in turn. The list
@@ -317,8 +339,6 @@ namespace MdrData
                 PerioditemList.Add(libperiod.SelectedItem.ToString( ) );
             }
             
-            //Clean up!
-            objReader.Close( );
 
             //  處理一下已年份做顯示的CheckBox
             // 讀取檔案讀檔中的年份集合 
@@ -508,10 +528,10 @@ namespace MdrData
                         SQL = " select SUM(TRADE_SIZE) as TRADE_SIZESUM from mdr_trade ";
                         SQL += " where TRADE_DATE  = " + TRADE_DATEi + " ";
                         SQL += " and EXPIRATION_DATE = " + EXPIRATION_DATEi + " ";
-                        // Strikes are compared after a round trip through double and culture text.
+                        // Strikes are compared after a round trip through double and invariant text.
                         // The decimal(8,2) column matches only when that text reproduces the
                         // stored value.
-                        SQL += " and EXERCISE_PRICE  = " + EXERCISE_PRICEf + " ";
+                        SQL += " and EXERCISE_PRICE  = " + EXERCISE_PRICEf.ToString(CultureInfo.InvariantCulture) + " ";
                         dtK = GetDataTable(SQL);
                         // SUM always returns one row. If every size in the group is NULL, the
                         // value is DBNull and the conversion throws.
@@ -525,7 +545,7 @@ namespace MdrData
                             SQL += "(TRADE_DATE, EXPIRATION_DATE ,  EXERCISE_PRICE ";
                             SQL += "  ,TRADE_SIZE )";
                             SQL += " values ";
-                            SQL += "(   " + TRADE_DATEi + " , " + EXPIRATION_DATEi + "   ,  " + EXERCISE_PRICEf + " ";
+                            SQL += "(   " + TRADE_DATEi + " , " + EXPIRATION_DATEi + "   ,  " + EXERCISE_PRICEf.ToString(CultureInfo.InvariantCulture) + " ";
                             SQL += "  , " + TRADE_SIZESUM + "  )";
                             ExecutestrSQL(SQL);
                         }
@@ -557,7 +577,7 @@ namespace MdrData
         public DataTable GetDataTable(string SQL)
         {
             MySqlConnection conn = new MySqlConnection(ObnozoConnectionString);
-            DataTable dt = null;
+            DataTable dt = new DataTable();
             try
             {
                 conn.Open();
@@ -571,7 +591,7 @@ namespace MdrData
             }
             catch
             {
-
+                MessageBox.Show("執行失敗!");
             }
             finally
             {
@@ -866,44 +886,50 @@ namespace MdrData
             {
              
                 StreamReader objReader = new System.IO.StreamReader(fileName);
-                while ((item = objReader.ReadLine()) != null)
+                try
                 {
-                    item = item.Trim();
-                    // Only lines whose first character is 'T' are loaded. Blank lines give an
-                    // empty type and are skipped.
-                    dataType = item.Length > 0 ? item.Substring(0, 1) : string.Empty;
-                    if (dataType == "T")
+                    while ((item = objReader.ReadLine()) != null)
                     {
-                        string[] itemArray = new string[14];
-                        // Split replaces the 14-slot array. A trade line with fewer than 14 fields
-                        // throws when column 13 is read.
-                        itemArray = item.Split(',');
-                        EXPIRATION_DATE_workCntDay = Convert.ToInt32(itemArray[EXPIRATION_DATE_p]);
-                        TRADE_DATE = Convert.ToInt32(itemArray[TRADE_DATE_p]);
-                        double DiffDays = DiffDaysBetween2Date(EXPIRATION_DATE_workCntDay, TRADE_DATE);
-                        // The expiry filter runs before the time parse and the time-window check,
-                        // so rows that fail it are never parsed any further. Trades after expiry
-                        // give negative days and still pass.
-                        if (DiffDays <= seconds)
+                        item = item.Trim();
+                        // Only lines whose first character is 'T' are loaded. Blank lines give an
+                        // empty type and are skipped.
+                        dataType = item.Length > 0 ? item.Substring(0, 1) : string.Empty;
+                        if (dataType == "T")
                         {
-                            TRADE_TIME = Convert.ToInt32(itemArray[TRADE_TIME_p]);
-
-                            if (IsPeriod(TRADE_TIME))
+                            string[] itemArray = new string[14];
+                            // Split replaces the 14-slot array. A trade line with fewer than 14 fields
+                            // throws when column 13 is read.
+                            itemArray = item.Split(',');
+                            EXPIRATION_DATE_workCntDay = Convert.ToInt32(itemArray[EXPIRATION_DATE_p]);
+                            TRADE_DATE = Convert.ToInt32(itemArray[TRADE_DATE_p]);
+                            double DiffDays = DiffDaysBetween2Date(EXPIRATION_DATE_workCntDay, TRADE_DATE);
+                            // The expiry filter runs before the time parse and the time-window check,
+                            // so rows that fail it are never parsed any further. Trades after expiry
+                            // give negative days and still pass.
+                            if (DiffDays <= seconds)
                             {
+                                TRADE_TIME = Convert.ToInt32(itemArray[TRADE_TIME_p]);
 
-                                PUT_CALL_CODE = itemArray[PUT_CALL_CODE_p];
-                                EXERCISE_PRICE = Convert.ToDouble(itemArray[EXERCISE_PRICE_p]);
-                                TRADE_PRICE = Convert.ToDouble(itemArray[TRADE_PRICE_p]);
-                                TRADE_SIZE = Convert.ToInt32(itemArray[TRADE_SIZE_p]);
-                                UNDERLYING_INSTRUMENT_PRICE = Convert.ToDouble(itemArray[UNDERLYING_INSTRUMENT_PRICE_p]);
+                                if (IsPeriod(TRADE_TIME))
+                                {
+
+                                    PUT_CALL_CODE = itemArray[PUT_CALL_CODE_p];
+                                    EXERCISE_PRICE = Convert.ToDouble(itemArray[EXERCISE_PRICE_p], CultureInfo.InvariantCulture);
+                                    TRADE_PRICE = Convert.ToDouble(itemArray[TRADE_PRICE_p], CultureInfo.InvariantCulture);
+                                    TRADE_SIZE = Convert.ToInt32(itemArray[TRADE_SIZE_p]);
+                                    UNDERLYING_INSTRUMENT_PRICE = Convert.ToDouble(itemArray[UNDERLYING_INSTRUMENT_PRICE_p], CultureInfo.InvariantCulture);
                                
-                                write2MdrDB(MonthDbName, TRADE_DATE, TRADE_TIME, EXPIRATION_DATE_workCntDay, PUT_CALL_CODE, EXERCISE_PRICE, TRADE_PRICE, TRADE_SIZE, UNDERLYING_INSTRUMENT_PRICE);
+                                    write2MdrDB(MonthDbName, TRADE_DATE, TRADE_TIME, EXPIRATION_DATE_workCntDay, PUT_CALL_CODE, EXERCISE_PRICE, TRADE_PRICE, TRADE_SIZE, UNDERLYING_INSTRUMENT_PRICE);
                                 
+                                }
                             }
                         }
                     }
                 }
-                objReader.Close();
+                finally
+                {
+                    objReader.Close();
+                }
             }
 
 

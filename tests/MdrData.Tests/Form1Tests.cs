@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -79,6 +80,21 @@ namespace MdrData.Tests
                 Control<Button>(button).PerformClick();
             }
             return messages;
+        }
+
+        // Clicks with the thread in the given culture; de-DE writes and reads 1.25 as 1,25.
+        List<string> Click(string button, string culture)
+        {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
+            try
+            {
+                return Click(button);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
         }
 
         static int Sql(string sql, params object[] values)
@@ -161,8 +177,10 @@ namespace MdrData.Tests
             Assert.Equal(0, shown.Rows.Count);
         }
 
-        [Fact]
-        public void Append_LoadsTradeLinesWithinMonthsTimesThirtyDaysAndTheTimeWindows()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]
+        public void Append_LoadsTradeLinesWithinMonthsTimesThirtyDaysAndTheTimeWindows(string culture)
         {
             string march = string.Join("\n",
                 "H,header line",
@@ -178,7 +196,7 @@ namespace MdrData.Tests
             Control<TextBox>("txtExpiration").Text = "2";
             Click("button1");
 
-            Assert.Equal(new[] { "1999 年 資料檢出完畢 ! ", "轉換完成!" }, Click("btnAppendDataByYear"));
+            Assert.Equal(new[] { "1999 年 資料檢出完畢 ! ", "轉換完成!" }, Click("btnAppendDataByYear", culture));
             Assert.Equal(new[] { "19990301 85500 19990430 C 55.50 1.25 3 60.75", "19990301 100500 19990401 C 55.50 1.25 6 60.75" },
                 Rows("select TRADE_DATE, TRADE_TIME, EXPIRATION_DATE, PUT_CALL_CODE, EXERCISE_PRICE, TRADE_PRICE, TRADE_SIZE, UNDERLYING_INSTRUMENT_PRICE from mdr_trade199903 order by TRADE_TIME"));
             Assert.Equal(new[] { "9" }, Rows("select TRADE_SIZE from mdr_trade199904"));
@@ -205,14 +223,16 @@ namespace MdrData.Tests
                 shown.Rows.Cast<DataRow>().Select(r => r["TRADE_DATE"] + " " + r["TRADE_TIME"]));
         }
 
-        [Fact]
-        public void CreateKT_SumsTradeSizesByDateExpiryAndStrike()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]
+        public void CreateKT_SumsTradeSizesByDateExpiryAndStrike(string culture)
         {
             Sql("delete from mdr_trade");
             Sql("insert into mdr_trade_kt (TRADE_DATE, TRADE_SIZE) values (@p0, @p1)", 19980101, 99);
             Sql("insert into mdr_trade (TRADE_DATE, EXPIRATION_DATE, EXERCISE_PRICE, TRADE_SIZE) values (@p0, @p1, 55, 3), (@p0, @p1, 55, 4), (@p0, @p1, 55.5, 5), (@p2, @p1, 55, 6)",
                 19990301, 19990401, 19990302);
-            Assert.Equal(new[] { "儲存KT資料完畢!" }, Click("btnCreateKT_Data"));
+            Assert.Equal(new[] { "儲存KT資料完畢!" }, Click("btnCreateKT_Data", culture));
             var expected = new[] { "19990301 19990401 55.00 7", "19990301 19990401 55.50 5", "19990302 19990401 55.00 6" };
             Assert.Equal(expected, Rows("select * from mdr_trade_kt order by TRADE_DATE, EXERCISE_PRICE"));
             var shown = (DataTable)Control<DataGridView>("dataGridView_mdr").DataSource;
