@@ -584,7 +584,6 @@ namespace MdrData
                
                 MySqlCommand Cmd = new MySqlCommand(SQL, conn);
                 MySqlDataReader myReader = Cmd.ExecuteReader();
-                dt = new DataTable();
                 dt.Load(myReader);
                 myReader.Close();
                 Cmd.Dispose();
