@@ -878,9 +878,9 @@ namespace MdrData
             int TRADE_SIZE = 0;
             double UNDERLYING_INSTRUMENT_PRICE = 0;
             string item;
-            // Despite its name, this value is a number of days. The default of 12 months gives
-            // 360. Text that is not a number, or that exceeds the Int16 range, throws here.
-            int seconds = Convert.ToInt16(txtExpiration.Text) * 30;
+            // This value is a number of days. The default of 12 months gives 360. Text that is
+            // not a number, or that exceeds the Int16 range, throws here.
+            int ExpirationDays = Convert.ToInt16(txtExpiration.Text) * 30;
             foreach (string fileName in fileArray)
             {
              
@@ -905,7 +905,7 @@ namespace MdrData
                             // The expiry filter runs before the time parse and the time-window check,
                             // so rows that fail it are never parsed any further. Trades after expiry
                             // give negative days and still pass.
-                            if (DiffDays <= seconds)
+                            if (DiffDays <= ExpirationDays)
                             {
                                 TRADE_TIME = Convert.ToInt32(itemArray[TRADE_TIME_p]);
 
