@@ -858,7 +858,7 @@ namespace MdrData
             string[] fileArray = Directory.GetFiles(MonthDirS, "*.csv");
 
             // These are zero-based column positions in a trade line. The expiry date comes from
-            // column 6, and the unused EXPIRATION_DATE variable is never filled.
+            // column 6.
             int TRADE_DATE_p = 1;
             int TRADE_TIME_p = 2;
             int EXPIRATION_DATE_p = 6;
@@ -871,7 +871,6 @@ namespace MdrData
             int TRADE_DATE = 0;
             int TRADE_TIME = 0;
             int EXPIRATION_DATE = 0;
-            int EXPIRATION_DATE_workCntDay = 0;
             string PUT_CALL_CODE = string.Empty;
             double EXERCISE_PRICE = 0;
             double TRADE_PRICE = 0;
@@ -899,9 +898,9 @@ namespace MdrData
                             // Split replaces the 14-slot array. A trade line with fewer than 14 fields
                             // throws when column 13 is read.
                             itemArray = item.Split(',');
-                            EXPIRATION_DATE_workCntDay = Convert.ToInt32(itemArray[EXPIRATION_DATE_p]);
+                            EXPIRATION_DATE = Convert.ToInt32(itemArray[EXPIRATION_DATE_p]);
                             TRADE_DATE = Convert.ToInt32(itemArray[TRADE_DATE_p]);
-                            double DiffDays = DiffDaysBetween2Date(EXPIRATION_DATE_workCntDay, TRADE_DATE);
+                            double DiffDays = DiffDaysBetween2Date(EXPIRATION_DATE, TRADE_DATE);
                             // The expiry filter runs before the time parse and the time-window check,
                             // so rows that fail it are never parsed any further. Trades after expiry
                             // give negative days and still pass.
@@ -918,7 +917,7 @@ namespace MdrData
                                     TRADE_SIZE = Convert.ToInt32(itemArray[TRADE_SIZE_p]);
                                     UNDERLYING_INSTRUMENT_PRICE = Convert.ToDouble(itemArray[UNDERLYING_INSTRUMENT_PRICE_p], CultureInfo.InvariantCulture);
                                
-                                    write2MdrDB(MonthDbName, TRADE_DATE, TRADE_TIME, EXPIRATION_DATE_workCntDay, PUT_CALL_CODE, EXERCISE_PRICE, TRADE_PRICE, TRADE_SIZE, UNDERLYING_INSTRUMENT_PRICE);
+                                    write2MdrDB(MonthDbName, TRADE_DATE, TRADE_TIME, EXPIRATION_DATE, PUT_CALL_CODE, EXERCISE_PRICE, TRADE_PRICE, TRADE_SIZE, UNDERLYING_INSTRUMENT_PRICE);
                                 
                                 }
                             }
