@@ -264,7 +264,7 @@ namespace MdrData
         private void btnDir_Click_1(object sender, EventArgs e)
         {
                 folderBrowserDialog_MDR.ShowDialog( );
-                txtDirName.Text = folderBrowserDialog_MDR.SelectedPath.ToString( );
+                txtDirName.Text = folderBrowserDialog_MDR.SelectedPath;
         }
         /// <summary>
         /// Returns true when the time falls inside any window in PerioditemList. Both ends are
@@ -537,10 +537,7 @@ namespace MdrData
                         // value is DBNull and the conversion throws.
                         if (dtK.Rows.Count > 0)
                         {
-                            string TRADE_DATE_EXPIRATION_DATE_EXERCISE_PRICE = Convert.ToString(TRADE_DATEi) + " / " + Convert.ToString(EXPIRATION_DATEi) + " / " +
-                                                                               Convert.ToString(EXERCISE_PRICEf);
                             int TRADE_SIZESUM =Convert.ToInt32( dtK.Rows[0]["TRADE_SIZESUM"].ToString() );
-                            SQL = string.Empty;
                             SQL = " insert into mdr_trade_kt ";
                             SQL += "(TRADE_DATE, EXPIRATION_DATE ,  EXERCISE_PRICE ";
                             SQL += "  ,TRADE_SIZE )";
@@ -894,10 +891,8 @@ namespace MdrData
                         dataType = item.Length > 0 ? item.Substring(0, 1) : string.Empty;
                         if (dataType == "T")
                         {
-                            string[] itemArray = new string[14];
-                            // Split replaces the 14-slot array. A trade line with fewer than 14 fields
-                            // throws when column 13 is read.
-                            itemArray = item.Split(',');
+                            // A trade line with fewer than 14 fields throws when column 13 is read.
+                            string[] itemArray = item.Split(',');
                             EXPIRATION_DATE = Convert.ToInt32(itemArray[EXPIRATION_DATE_p]);
                             TRADE_DATE = Convert.ToInt32(itemArray[TRADE_DATE_p]);
                             double DiffDays = DiffDaysBetween2Date(EXPIRATION_DATE, TRADE_DATE);
